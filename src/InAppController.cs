@@ -1,0 +1,135 @@
+using UnityEngine;
+
+public class InAppController : MonoBehaviour
+{
+    internal static InAppController instance;
+
+    private bool purchaseUnderProcess;
+
+    public static int hasDoneIap = 0;
+
+    static public string coinPack1IAPIdentifier = "com.superslots.epic.hot.vegas.jackpot.slots.coinpack1";
+    static public string coinPack2IAPIdentifier = "com.superslots.epic.hot.vegas.jackpot.slots.coinpack2";
+    static public string coinPack3IAPIdentifier = "com.superslots.epic.hot.vegas.jackpot.slots.coinpack3";
+    static public string coinPack4IAPIdentifier = "com.superslots.epic.hot.vegas.jackpot.slots.coinpack4";
+    static public string coinPack5IAPIdentifier = "com.superslots.epic.hot.vegas.jackpot.slots.coinpack5";
+
+    static public string specialPack1 = "com.superslots.epic.hot.vegas.jackpot.slots.specialcoinpack1";
+    static public string unlockAllThemeIdentifier = "com.superslots.epic.hot.vegas.jackpot.slots.unlockallthemes";
+
+    internal bool isTesting = true;
+
+    private float dummyTestingTime = 3f;
+    private string currentDummyIdentifier = string.Empty;
+
+    void Awake()
+    {
+        instance = this;
+        if (Game.isReadyForAppStore)
+        {
+            isTesting = false;
+        }
+        else
+        {
+            print("Purchased Enable");
+        }
+    }
+
+    void Start()
+    {
+        hasDoneIap = PlayerPrefs.GetInt("Has Done IAP", hasDoneIap);
+    }
+
+    internal void OnPurchaseSuccessful(string productIdentifier, string receipt, int quantity)
+    {
+        if (productIdentifier == unlockAllThemeIdentifier)
+        {
+            Game.isAllThemeUnlocked = 1;
+        }
+        else if (productIdentifier == coinPack1IAPIdentifier)
+        {
+            Game.noOfCoinsLeft += 10000;
+        }
+        else if (productIdentifier == coinPack2IAPIdentifier)
+        {
+            Game.noOfCoinsLeft += 30000;
+        }
+        else if (productIdentifier == coinPack3IAPIdentifier)
+        {
+            Game.noOfCoinsLeft += 80000;
+        }
+        else if (productIdentifier == coinPack4IAPIdentifier)
+        {
+            Game.noOfCoinsLeft += 250000;
+        }
+        else if (productIdentifier == coinPack5IAPIdentifier)
+        {
+            Game.noOfCoinsLeft += 550000;
+        }
+
+        UpdateGUI();
+
+        hasDoneIap = 1;
+        PlayerPrefs.SetInt("Has Done IAP", hasDoneIap);
+
+        Game.SaveGameSettings();
+
+        purchaseUnderProcess = false;
+
+        if (isTesting)
+        {
+            print("Dummy Purchase : " + currentDummyIdentifier + " Successful");
+        }
+
+        if (productIdentifier == unlockAllThemeIdentifier)
+        {
+            Application.LoadLevel(Application.loadedLevel);
+        }
+    }
+
+    internal void UpdateGUI()
+    {
+        if (Application.loadedLevelName == "Main Menu")
+        {
+            Debug.Log("hackyhack: call lobby");
+            MainScreen.instance.UpdateGUI();
+        }
+        else
+        {
+            GUIManager.instance.UpdateGUI();
+        }
+    }
+
+    internal void OnPurchaseFailed(string error)
+    {
+        Debug.Log("purchase failed with error: " + error);
+        purchaseUnderProcess = false;
+    }
+
+    void DummyPurchase()
+    {
+        OnPurchaseSuccessful(currentDummyIdentifier, string.Empty, 1);
+    }
+
+    public void PurchaseProduct(string productIdentifier)
+    {
+        Debug.Log("hackyhack: PurchaseProduct function");
+        Debug.Log("hackyhack: productid :" + productIdentifier);
+        purchaseUnderProcess = true;
+
+        if (isTesting)
+        {
+            currentDummyIdentifier = productIdentifier;
+            Invoke("DummyPurchase", dummyTestingTime);
+        }
+        else
+        {
+            OpenIABTest.instance.PurchaseProduct(productIdentifier);
+        }
+    }
+
+    void RemoveActivityView()
+    {
+
+    }
+}
